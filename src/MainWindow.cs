@@ -65,9 +65,10 @@ namespace MeltaRex
         //Download file nello background
         public void DownLoadFileInBackground4(string address, string filename)
         {
+            WebClient wc = null;
             try
             {
-                WebClient wc = new WebClient();
+                wc = new WebClient();
                 Uri uri = new Uri(address);
 
                 wc.DownloadFileCompleted += DownLoadFileCompleted;
@@ -76,6 +77,7 @@ namespace MeltaRex
             }
             catch (Exception e)
             {
+                wc?.Dispose();
                 DowloadFailed(e.Message);
             }
 
@@ -83,8 +85,15 @@ namespace MeltaRex
 
         private void DownLoadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             try
             {
+                if (e.Error != null)
+                {
+                    DowloadFailed(e.Error.Message);
+                    return;
+                }
+
                 FileInfo fileInfo = new FileInfo(AppEnvironment.GetDownloadFileName());
 
                 if (fileInfo.Length == 0)

@@ -57,13 +57,13 @@ namespace MeltaRex
             AppEnvironment.SetDownloadFileName(AppEnvironment.GetDownloadFileName().Replace("{version}", AppEnvironment.GetLaunchArgument().Replace(".", "")));
 
             //Download the archive of the chosen version
-            DownLoadFileInBackground4(AppEnvironment.GetDownloadUrlPrefix() + AppEnvironment.GetDownloadFileName(), AppEnvironment.GetDownloadFileName());
+            DownloadFileInBackground(AppEnvironment.GetDownloadUrlPrefix() + AppEnvironment.GetDownloadFileName(), AppEnvironment.GetDownloadFileName());
         }
 
 
 
         //Download file nello background
-        public void DownLoadFileInBackground4(string address, string filename)
+        public void DownloadFileInBackground(string address, string filename)
         {
             WebClient wc = null;
             try
